@@ -1,0 +1,9 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Zalvotia.Ics.Visitor.Infos.Dtos;
+
+public class CreateUpdateVisitorAreaDto
+{
+    [Required]
+    public string Name { get; set; }
+}

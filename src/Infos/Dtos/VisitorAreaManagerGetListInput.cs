@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.Visitor.Infos.Dtos;
+
+public class VisitorAreaManagerGetListInput : PagedResultRequestDto
+{
+}

@@ -1,0 +1,7 @@
+namespace Zalvotia.Ics.Visitor.Infos;
+
+public class VisitorArea
+{
+    public Guid Id { get; set; }
+    public string Name { get; set; }
+}

@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.Visitor.Localization;
+
+public class VisitorResource
+{
+}

@@ -1,0 +1,12 @@
+namespace Zalvotia.Ics.Visitor.Records.Dtos;
+
+public class VisitorRecordDto : EntityDto<Guid>
+{
+    public Guid AreaId { get; set; }
+    public Guid DoorId { get; set; }
+    public string OpendId { get; set; }
+    public string Name { get; set; }
+    public VisitorRecordStatus Status { get; set; }
+    public string CheckRemark { get; set; }
+    public DateTime CreationTime { get; set; }
+}

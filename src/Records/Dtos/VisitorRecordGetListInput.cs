@@ -1,0 +1,6 @@
+namespace Zalvotia.Ics.Visitor.Records.Dtos;
+
+public class VisitorRecordGetListInput : PagedResultRequestDto
+{
+    public string OpendId { get; set; }
+}

@@ -1,0 +1,8 @@
+namespace Zalvotia.Ics.Visitor.Records;
+
+public enum VisitorRecordStatus
+{
+    Pending,
+    Approved,
+    Rejected
+}
