@@ -8,9 +8,6 @@ public class VisitorApplicationContractsModule : AbpModule
 {
     public override void ConfigureServices(ServiceConfigurationContext context)
     {
-        Configure<AbpLocalizationOptions>(options =>
-        {
-            options.Resources.Add<VisitorResource>();
-        });
+        Configure<AbpLocalizationOptions>(options => options.Resources.Add<VisitorResource>());
     }
 }

@@ -9,4 +9,5 @@ public class VisitorDbContext : DbContext
     }
 
     public DbSet<VisitorArea> Areas { get; set; }
+    public DbSet<VisitorAreaManager> AreaManagers { get; set; }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the ABP packages Volo.Abp.Ddd.Application and its contracts, which are not served here.
+// Stand-in for the ABP package Volo.Abp.Ddd.Application, which is not served here.
 using Volo.Abp.DependencyInjection;
 
 namespace Volo.Abp.Application.Dtos
@@ -31,7 +31,7 @@ namespace Volo.Abp.Application.Services
     {
     }
 
-    public interface ICrudAppService<TEntityDto, in TKey, in TGetListInput, in TCreateInput, in TUpdateInput> : IApplicationService
+    public interface ICrudAppService<TEntityDto, TKey, TGetListInput, TCreateInput, TUpdateInput> : IApplicationService
     {
         Task<TEntityDto> GetAsync(TKey id);
         Task<PagedResultDto<TEntityDto>> GetListAsync(TGetListInput input);
@@ -45,8 +45,7 @@ namespace Volo.Abp.Application.Services
         where TEntity : class
         where TGetListInput : PagedResultRequestDto
     {
-        protected DbContext DbContext { get; } = dbContext;
-        protected DbSet<TEntity> Repository => DbContext.Set<TEntity>();
+        protected DbSet<TEntity> Repository => dbContext.Set<TEntity>();
 
         public virtual async Task<TEntityDto> GetAsync(TKey id) => (await Repository.FindAsync(id)).Adapt<TEntityDto>();
 
@@ -63,12 +62,12 @@ namespace Volo.Abp.Application.Services
         public virtual async Task DeleteAsync(TKey id)
         {
             Repository.Remove(await Repository.FindAsync(id));
-            await DbContext.SaveChangesAsync();
+            await dbContext.SaveChangesAsync();
         }
 
         protected async Task<TEntityDto> SaveAsync(TEntity entity)
         {
-            await DbContext.SaveChangesAsync();
+            await dbContext.SaveChangesAsync();
             return entity.Adapt<TEntityDto>();
         }
 

@@ -7,43 +7,38 @@ using Microsoft.AspNetCore.Mvc.ModelBinding;
 using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp.Modularity;
 
-namespace Volo.Abp.AspNetCore.Mvc
+namespace Volo.Abp.AspNetCore.Mvc;
+
+[ApiController]
+public abstract class AbpControllerBase : ControllerBase
 {
-    [ApiController]
-    public abstract class AbpControllerBase : ControllerBase
-    {
-        public Type LocalizationResource { get; set; }
-    }
+    public Type LocalizationResource { get; set; }
+}
 
-    public class AbpAspNetCoreMvcModule : AbpModule
+public class AbpAspNetCoreMvcModule : AbpModule
+{
+    public override void ConfigureServices(ServiceConfigurationContext context)
     {
-        public override void ConfigureServices(ServiceConfigurationContext context)
-        {
-            var mvcBuilder = context.Services.AddControllers(options => options.Conventions.Add(new AbpGetQueryConvention()));
-            context.Services.ExecutePreConfiguredActions(mvcBuilder);
-        }
-    }
-
-    // A GET action binds its complex input from the query string, not from a body.
-    public class AbpGetQueryConvention : IActionModelConvention
-    {
-        public void Apply(ActionModel action)
-        {
-            if (!action.Attributes.OfType<HttpGetAttribute>().Any()) return;
-            foreach (var parameter in action.Parameters.Where(p => p.BindingInfo?.BindingSource == BindingSource.Body))
-                parameter.BindingInfo.BindingSource = BindingSource.Query;
-        }
+        var mvcBuilder = context.Services.AddControllers(options => options.Conventions.Add(new AbpGetQueryConvention()));
+        context.Services.ExecutePreConfiguredActions(mvcBuilder);
     }
 }
 
-namespace Microsoft.Extensions.DependencyInjection
+// A GET action binds its complex input from the query string, not from a body.
+public class AbpGetQueryConvention : IActionModelConvention
 {
-    public static class AbpMvcBuilderExtensions
+    public void Apply(ActionModel action)
     {
-        public static void AddApplicationPartIfNotExists(this IMvcBuilder mvcBuilder, Assembly assembly)
-        {
-            if (!mvcBuilder.PartManager.ApplicationParts.OfType<AssemblyPart>().Any(p => p.Assembly == assembly))
-                mvcBuilder.AddApplicationPart(assembly);
-        }
+        foreach (var parameter in action.Parameters.Where(p => action.Attributes.Any(a => a is HttpGetAttribute) && p.BindingInfo?.BindingSource == BindingSource.Body))
+            parameter.BindingInfo.BindingSource = BindingSource.Query;
+    }
+}
+
+public static class AbpMvcBuilderExtensions
+{
+    public static void AddApplicationPartIfNotExists(this IMvcBuilder mvcBuilder, Assembly assembly)
+    {
+        if (!mvcBuilder.PartManager.ApplicationParts.OfType<AssemblyPart>().Any(p => p.Assembly == assembly))
+            mvcBuilder.AddApplicationPart(assembly);
     }
 }

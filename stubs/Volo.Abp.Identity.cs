@@ -1,4 +1,4 @@
-// Stand-in for the ABP package Volo.Abp.Identity, which is not served here: the users come from the Identity:Users setting.
+// Stand-in for the ABP package Volo.Abp.Identity, which is not served here.
 using Microsoft.Extensions.Configuration;
 using Volo.Abp.DependencyInjection;
 
@@ -18,5 +18,5 @@ public interface IIdentityUserAppService : IApplicationService
 public class IdentityUserAppService(IConfiguration configuration) : IIdentityUserAppService, ITransientDependency
 {
     public Task<IdentityUserDto> GetAsync(Guid id) =>
-        Task.FromResult(configuration.GetSection("Identity:Users").Get<List<IdentityUserDto>>().FirstOrDefault(u => u.Id == id));
+        Task.FromResult(configuration.GetSection("Identity:Users").Get<IdentityUserDto[]>().FirstOrDefault(u => u.Id == id));
 }

@@ -8,14 +8,14 @@ namespace Volo.Abp.Localization
 
     public class LocalizationResourceDictionary : Dictionary<Type, LocalizationResource>
     {
-        public LocalizationResource Add<TResource>() => this[typeof(TResource)] = new LocalizationResource();
+        public LocalizationResource Add<TResource>() => this[typeof(TResource)] = new();
 
         public LocalizationResource Get<TResource>() => this[typeof(TResource)];
     }
 
     public class LocalizationResource
     {
-        public List<Type> BaseResourceTypes { get; } = new();
+        public List<Type> BaseResourceTypes { get; } = [];
 
         public LocalizationResource AddBaseTypes(params Type[] types)
         {

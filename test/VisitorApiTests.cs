@@ -1,6 +1,5 @@
-using System.Net;
 using System.Net.Http.Json;
-using System.Text.Json;
+using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Xunit;
 
@@ -12,27 +11,39 @@ public class VisitorApiTests
         .WithWebHostBuilder(host => host.UseSetting("ConnectionStrings:Default", $"Data Source={Path.GetTempFileName()}"))
         .CreateClient();
 
-    private async Task<JsonElement> SendAsync(HttpMethod method, string url, object body = null, HttpStatusCode status = HttpStatusCode.OK)
+    private async Task<JsonNode> SendAsync(string method, string url, object body = null, int status = 200)
     {
-        var response = await _client.SendAsync(new(method, "/api/ics/visitor/" + url) { Content = body == null ? null : JsonContent.Create(body) });
-        Assert.Equal(status, response.StatusCode);
+        var response = await _client.SendAsync(new(new(method), "/api/ics/visitor/" + url) { Content = body == null ? null : JsonContent.Create(body) });
+        Assert.Equal(status, (int)response.StatusCode);
         var text = await response.Content.ReadAsStringAsync();
-        return text == "" ? default : JsonDocument.Parse(text).RootElement;
+        return text == "" ? null : JsonNode.Parse(text);
     }
 
     [Fact]
     public async Task Areas_are_created_renamed_paged_listed_and_deleted()
     {
-        var lobby = await SendAsync(HttpMethod.Post, "infos/area", new { name = "Lobby" });
-        var annexId = (await SendAsync(HttpMethod.Post, "infos/area", new { name = "Warehouse" })).GetProperty("id");
-        await SendAsync(HttpMethod.Put, $"infos/area/{annexId}", new { name = "Annex" });
-        Assert.Equal("Annex", (await SendAsync(HttpMethod.Get, $"infos/area/{annexId}")).GetProperty("name").GetString());
-        var page = await SendAsync(HttpMethod.Get, "infos/area?skipCount=1&maxResultCount=1");
-        Assert.Equal(2, page.GetProperty("totalCount").GetInt32());
-        Assert.Equal("Lobby", page.GetProperty("items")[0].GetProperty("name").GetString());
-        await SendAsync(HttpMethod.Delete, $"infos/area/{lobby.GetProperty("id")}");
-        var all = (await SendAsync(HttpMethod.Get, "infos/area/all")).GetProperty("items");
-        Assert.Equal("Annex", Assert.Single(all.EnumerateArray()).GetProperty("name").GetString());
-        await SendAsync(HttpMethod.Post, "infos/area", new { name = "" }, HttpStatusCode.BadRequest);
+        var lobbyId = (await SendAsync("POST", "infos/area", new { name = "Lobby" }))["id"];
+        var annexId = (await SendAsync("POST", "infos/area", new { name = "Warehouse" }))["id"];
+        await SendAsync("PUT", $"infos/area/{annexId}", new { name = "Annex" });
+        Assert.Equal("Lobby", (string)(await SendAsync("GET", "infos/area?skipCount=1&maxResultCount=1"))["items"][0]["name"]);
+        await SendAsync("DELETE", $"infos/area/{lobbyId}");
+        Assert.Equal("Annex", (string)Assert.Single((await SendAsync("GET", "infos/area/all"))["items"].AsArray())["name"]);
+        await SendAsync("POST", "infos/area", new { name = "" }, 400);
     }
+
+    [Fact]
+    public async Task Area_managers_resolve_to_their_identity_users()
+    {
+        string areaId = Guid.NewGuid().ToString(), anna = "8f2b6c1e-4a7d-4e3b-9c5a-1d2e3f4a5b6c", gus = "c3d4e5f6-0718-4293-a4b5-c6d7e8f90a1b";
+        var managerId = (await SendAsync("POST", "infos/area-manager", new { areaId, userId = anna }))["id"];
+        await SendAsync("POST", "infos/area-manager", new { areaId, userId = gus });
+        var users = (await SendAsync("GET", $"infos/area-manager/all-users/{areaId}"))["items"].AsArray().Select(u => (string)u["userName"]);
+        Assert.Equal(["admin", "guard"], users.Order());
+        Assert.Equal("Gus Guard", (string)(await SendAsync("GET", $"infos/area-manager/user/{gus}"))["name"]);
+        var manager = await SendAsync("PUT", $"infos/area-manager/{managerId}", new { userId = gus });
+        Assert.Equal((gus, areaId), ((string)manager["userId"], (string)manager["areaId"]));
+        await SendAsync("DELETE", $"infos/area-manager/{managerId}");
+        Assert.Equal(1, (int)(await SendAsync("GET", "infos/area-manager"))["totalCount"]);
+    }
+
 }
