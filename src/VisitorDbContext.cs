@@ -1,4 +1,5 @@
 using Zalvotia.Ics.Visitor.Infos;
+using Zalvotia.Ics.Visitor.Records;
 
 namespace Zalvotia.Ics.Visitor;
 
@@ -10,4 +11,5 @@ public class VisitorDbContext : DbContext
 
     public DbSet<VisitorArea> Areas { get; set; }
     public DbSet<VisitorAreaManager> AreaManagers { get; set; }
+    public DbSet<VisitorRecord> Records { get; set; }
 }

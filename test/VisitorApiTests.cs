@@ -46,4 +46,21 @@ public class VisitorApiTests
         Assert.Equal(1, (int)(await SendAsync("GET", "infos/area-manager"))["totalCount"]);
     }
 
+    [Fact]
+    public async Task Visit_requests_are_published_checked_edited_and_deleted()
+    {
+        var (door, otherDoor) = (Guid.NewGuid(), Guid.NewGuid());
+        var firstId = (string)(await SendAsync("POST", "records/publish", new { doorId = door, opendId = "wx1", name = "Ann" }))["id"];
+        var lastId = (string)(await SendAsync("POST", "records/publish", new { doorId = otherDoor, opendId = "wx1", name = "Ann" }))["id"];
+        await SendAsync("POST", "records/record", new { doorId = door, opendId = "wx2", name = "Bob" });
+        await SendAsync("POST", "records/publish", new { opendId = "wx2", name = "" }, 400);
+        Assert.Equal(firstId, (string)(await SendAsync("GET", $"records/publish/last/{door}?opendId=wx1"))["id"]);
+        Assert.Equal(lastId, (string)(await SendAsync("GET", "records/publish/last?opendId=wx1"))["id"]);
+        Assert.Equal([lastId, firstId], (await SendAsync("GET", "records/publish?opendId=wx1"))["items"].AsArray().Select(r => (string)r["id"]));
+        var check = await SendAsync("PUT", $"records/my-check/{firstId}", new { status = 1, checkRemark = "ok" });
+        Assert.Equal((1, "ok", "Ann"), ((int)check["status"], (string)check["checkRemark"], (string)check["name"]));
+        Assert.Equal("Anna", (string)(await SendAsync("PUT", $"records/record/{firstId}", new { opendId = "wx1", name = "Anna" }))["name"]);
+        await SendAsync("DELETE", $"records/record/{firstId}");
+        Assert.Equal(2, (int)(await SendAsync("GET", "records/record"))["totalCount"]);
+    }
 }
