@@ -7,12 +7,8 @@ using Microsoft.AspNetCore.Mvc;
 
 namespace Zalvotia.Ics.Visitor.Infos;
 
-/// <summary>
-/// Fully qualified Route attribute keeps the attribute unambiguous with the namespaces imported in
-/// this file.
-/// </summary>
 [RemoteService(Name = "Visitor")]
-[Microsoft.AspNetCore.Mvc.Route("/api/ics/visitor/infos/area")]
+[Route("/api/ics/visitor/infos/area")]
 public class VisitorAreaController : VisitorController, IVisitorAreaAppService
 {
     private readonly IVisitorAreaAppService _service;
@@ -23,28 +19,28 @@ public class VisitorAreaController : VisitorController, IVisitorAreaAppService
     }
 
     [HttpPost]
-    [Microsoft.AspNetCore.Mvc.Route("")]
+    [Route("")]
     public virtual Task<VisitorAreaDto> CreateAsync(CreateUpdateVisitorAreaDto input)
     {
         return _service.CreateAsync(input);
     }
 
     [HttpPut]
-    [Microsoft.AspNetCore.Mvc.Route("{id}")]
+    [Route("{id}")]
     public virtual Task<VisitorAreaDto> UpdateAsync(Guid id, CreateUpdateVisitorAreaDto input)
     {
         return _service.UpdateAsync(id, input);
     }
 
     [HttpDelete]
-    [Microsoft.AspNetCore.Mvc.Route("{id}")]
+    [Route("{id}")]
     public virtual Task DeleteAsync(Guid id)
     {
         return _service.DeleteAsync(id);
     }
 
     [HttpGet]
-    [Microsoft.AspNetCore.Mvc.Route("{id}")]
+    [Route("{id}")]
     public virtual Task<VisitorAreaDto> GetAsync(Guid id)
     {
         return _service.GetAsync(id);
@@ -54,7 +50,7 @@ public class VisitorAreaController : VisitorController, IVisitorAreaAppService
     /// Paged listing; use the "all" endpoint when every area is needed at once.
     /// </summary>
     [HttpGet]
-    [Microsoft.AspNetCore.Mvc.Route("")]
+    [Route("")]
     public virtual Task<PagedResultDto<VisitorAreaDto>> GetListAsync(VisitorAreaGetListInput input)
     {
         return _service.GetListAsync(input);
@@ -64,7 +60,7 @@ public class VisitorAreaController : VisitorController, IVisitorAreaAppService
     /// Returns every area without paging, so the response grows with the number of areas.
     /// </summary>
     [HttpGet]
-    [Microsoft.AspNetCore.Mvc.Route("all")]
+    [Route("all")]
     public Task<ListResultDto<VisitorAreaDto>> GetListAllAsync()
     {
         return _service.GetListAllAsync();

@@ -13,7 +13,7 @@ namespace Zalvotia.Ics.Visitor.Infos;
 /// those allowed on update.
 /// </summary>
 [RemoteService(Name = "Visitor")]
-[Microsoft.AspNetCore.Mvc.Route("/api/ics/visitor/infos/area-manager")]
+[Route("/api/ics/visitor/infos/area-manager")]
 public class VisitorAreaManagerController : VisitorController, IVisitorAreaManagerAppService
 {
     private readonly IVisitorAreaManagerAppService _service;
@@ -24,35 +24,35 @@ public class VisitorAreaManagerController : VisitorController, IVisitorAreaManag
     }
 
     [HttpPost]
-    [Microsoft.AspNetCore.Mvc.Route("")]
+    [Route("")]
     public virtual Task<VisitorAreaManagerDto> CreateAsync(CreateVisitorAreaManagerDto input)
     {
         return _service.CreateAsync(input);
     }
 
     [HttpPut]
-    [Microsoft.AspNetCore.Mvc.Route("{id}")]
+    [Route("{id}")]
     public virtual Task<VisitorAreaManagerDto> UpdateAsync(Guid id, UpdateVisitorAreaManagerDto input)
     {
         return _service.UpdateAsync(id, input);
     }
 
     [HttpDelete]
-    [Microsoft.AspNetCore.Mvc.Route("{id}")]
+    [Route("{id}")]
     public virtual Task DeleteAsync(Guid id)
     {
         return _service.DeleteAsync(id);
     }
 
     [HttpGet]
-    [Microsoft.AspNetCore.Mvc.Route("{id}")]
+    [Route("{id}")]
     public virtual Task<VisitorAreaManagerDto> GetAsync(Guid id)
     {
         return _service.GetAsync(id);
     }
 
     [HttpGet]
-    [Microsoft.AspNetCore.Mvc.Route("")]
+    [Route("")]
     public virtual Task<PagedResultDto<VisitorAreaManagerDto>> GetListAsync(VisitorAreaManagerGetListInput input)
     {
         return _service.GetListAsync(input);
